@@ -125,6 +125,15 @@ public static class PunchClockCalculator
         };
     }
 
+    /// <summary>
+    /// True while a break has started and not ended, so a clock-out must end it first.
+    /// </summary>
+    public static bool HasOpenBreak(IReadOnlyList<PunchEvent> events)
+    {
+        ArgumentNullException.ThrowIfNull(events);
+        return BuildTimeline(events).OpenBreakStart is not null;
+    }
+
     public static bool HasEventType(IReadOnlyList<PunchEvent> events, PunchEventType eventType)
     {
         ArgumentNullException.ThrowIfNull(events);

@@ -1,3 +1,4 @@
+using System.IO;
 using Microsoft.Win32;
 
 namespace ZENSANIA.ServerPortal.Client.Services;

@@ -108,7 +108,7 @@ public partial class App : Application
     {
         try
         {
-            AppCompositionRoot.GetRequiredService<WindowsStartupService>().Apply(enabled: true);
+            AppCompositionRoot.GetRequiredService<WindowsStartupService>().Apply(startWithWindows: true);
         }
         catch
         {

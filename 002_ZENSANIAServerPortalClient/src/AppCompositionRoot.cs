@@ -74,7 +74,7 @@ public static class AppCompositionRoot
             BaseUrl = settings.ApiBaseUrl.TrimEnd('/')
         };
         var kiota = new EspApiClient(adapter);
-        return new KiotaEspApiClient(kiota, onSessionExpired: OnSessionExpired, tokenRefresher: services.GetRequiredService<ITokenRefresher>());
+        return new KiotaEspApiClient(kiota, onSessionExpired: OnSessionExpired, refresher: services.GetRequiredService<ITokenRefresher>());
     }
 
     private static IEspAuthApi CreateEspAuthApi(IServiceProvider services)

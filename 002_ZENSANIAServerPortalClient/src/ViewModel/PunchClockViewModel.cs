@@ -69,34 +69,34 @@ public sealed class PunchClockViewModel : ViewModelBase
     public string BreakTimeText => FormatDuration(Snapshot.BreakMinutes);
 
     /// <summary>Clock in now.</summary>
-    public RelayCommand ClockIn => _clockIn ??= new RelayCommand(() => ExecuteAsync(PunchEventType.PunchIn, false), CanClockIn);
+    public RelayCommand ClockIn => _clockIn ??= new RelayCommand(() => ExecuteAsync(PunchEventType.ClockIn, false), CanClockIn);
 
     /// <summary>Ask for a clock-in time, then submit it.</summary>
-    public RelayCommand ClockInAtTime => _clockInAtTime ??= new RelayCommand(() => ExecuteAsync(PunchEventType.PunchIn, true), CanClockIn);
+    public RelayCommand ClockInAtTime => _clockInAtTime ??= new RelayCommand(() => ExecuteAsync(PunchEventType.ClockIn, true), CanClockIn);
 
     public string ClockInAtText => FormatTime(Snapshot.ClockInAt);
 
     /// <summary>Clock out now.</summary>
-    public RelayCommand ClockOut => _clockOut ??= new RelayCommand(() => ExecuteAsync(PunchEventType.PunchOut, false), CanClockOut);
+    public RelayCommand ClockOut => _clockOut ??= new RelayCommand(() => ExecuteAsync(PunchEventType.ClockOut, false), CanClockOut);
 
     /// <summary>Ask for a clock-out time, warn the supervisor, then submit.</summary>
-    public RelayCommand ClockOutAtTime => _clockOutAtTime ??= new RelayCommand(() => ExecuteAsync(PunchEventType.PunchOut, true), CanClockOut);
+    public RelayCommand ClockOutAtTime => _clockOutAtTime ??= new RelayCommand(() => ExecuteAsync(PunchEventType.ClockOut, true), CanClockOut);
 
     public string DayStatusText => Snapshot.Status switch
     {
-        PunchDayStatus.PunchedIn => "In",
-        PunchDayStatus.InBreak => "Break",
-        PunchDayStatus.PunchedOut => "Out",
+        PunchDayStatus.In => "In",
+        PunchDayStatus.Break => "Break",
+        PunchDayStatus.Out => "Out",
         _ => "—",
     };
 
     public RelayCommand DiscardNote => _discardNote ??= new RelayCommand(DiscardNoteDraft, CanChangeNote);
 
     /// <summary>End an open break now.</summary>
-    public RelayCommand EndBreak => _endBreak ??= new RelayCommand(() => ExecuteAsync(PunchEventType.EndBreak, false), CanEndBreak);
+    public RelayCommand EndBreak => _endBreak ??= new RelayCommand(() => ExecuteAsync(PunchEventType.BreakEnd, false), CanEndBreak);
 
     /// <summary>Ask for the return time, warn the supervisor, then submit.</summary>
-    public RelayCommand EndBreakAtTime => _endBreakAtTime ??= new RelayCommand(() => ExecuteAsync(PunchEventType.EndBreak, true), CanEndBreak);
+    public RelayCommand EndBreakAtTime => _endBreakAtTime ??= new RelayCommand(() => ExecuteAsync(PunchEventType.BreakEnd, true), CanEndBreak);
 
     /// <summary>Today's events for a UI log, in attempt order with a local wall-clock `HH:mm` text each.</summary>
     public IReadOnlyList<PunchClockEventRow> EventRows => [.. Snapshot.Events
@@ -128,7 +128,7 @@ public sealed class PunchClockViewModel : ViewModelBase
 
     public bool IsNotClockedIn => Snapshot.Status is null;
 
-    public bool IsOnBreak => Snapshot.Status is PunchDayStatus.InBreak;
+    public bool IsOnBreak => Snapshot.Status is PunchDayStatus.Break;
 
     public bool IsPunchInVisible => PunchClockCalculator.GetActionAvailability(Snapshot.Status).IsPunchInVisible;
 
@@ -195,10 +195,10 @@ public sealed class PunchClockViewModel : ViewModelBase
         }
     }
 
-    public RelayCommand StartBreak => _startBreak ??= new RelayCommand(() => ExecuteAsync(PunchEventType.StartBreak, false), CanStartBreak);
+    public RelayCommand StartBreak => _startBreak ??= new RelayCommand(() => ExecuteAsync(PunchEventType.BreakStart, false), CanStartBreak);
 
     /// <summary>Ask for the break start time, warn the supervisor, then submit.</summary>
-    public RelayCommand StartBreakAtTime => _startBreakAtTime ??= new RelayCommand(() => ExecuteAsync(PunchEventType.StartBreak, true), CanStartBreak);
+    public RelayCommand StartBreakAtTime => _startBreakAtTime ??= new RelayCommand(() => ExecuteAsync(PunchEventType.BreakStart, true), CanStartBreak);
 
     public string StartOfDayBalanceText => FormatSignedDuration(Snapshot.StartOfDayBalanceMinutes);
 
@@ -331,7 +331,7 @@ public sealed class PunchClockViewModel : ViewModelBase
         // pre-punch state.
         var availability = PunchClockCalculator.GetActionAvailability(Snapshot.Status);
 
-        if (eventType == PunchEventType.PunchIn &&
+        if (eventType == PunchEventType.ClockIn &&
             availability.PunchInRequiresConvertConfirm &&
             !PunchClockDialogs.ConfirmConvertClockOutToBreak())
         {
@@ -339,7 +339,7 @@ public sealed class PunchClockViewModel : ViewModelBase
         }
 
         // Unsaved Activities must be resolved before clocking out.
-        if (eventType == PunchEventType.PunchOut)
+        if (eventType == PunchEventType.ClockOut)
         {
             try
             {
@@ -357,7 +357,7 @@ public sealed class PunchClockViewModel : ViewModelBase
         PunchEventType? finalEvent = null;
         // Worked and expected minutes come from the snapshot as last synced, not from the time
         // picked for this clock-out.
-        if (eventType == PunchEventType.PunchOut && PunchClockCalculator.IsEarlyClockOut(Snapshot.WorkedMinutes, Snapshot.ExpectedMinutes))
+        if (eventType == PunchEventType.ClockOut && PunchClockCalculator.IsEarlyClockOut(Snapshot.WorkedMinutes, Snapshot.ExpectedMinutes))
         {
             var earlyClockOutChoice = PunchClockDialogs.ChooseEarlyClockOut();
             if (earlyClockOutChoice is null)
@@ -367,7 +367,7 @@ public sealed class PunchClockViewModel : ViewModelBase
             // goes through as a plain one.
             finalEvent = earlyClockOutChoice.Value switch
             {
-                PunchClockDialogs.EarlyClockOutChoice.OvertimeReduction => PunchEventType.AddLieuTimeWorked,
+                PunchClockDialogs.EarlyClockOutChoice.OvertimeReduction => PunchEventType.OvertimeReduction,
                 PunchClockDialogs.EarlyClockOutChoice.SickLeave => PunchEventType.SickLeave,
                 _ => null,
             };
@@ -409,14 +409,14 @@ public sealed class PunchClockViewModel : ViewModelBase
             if (finalEvent is { } add && !PunchClockCalculator.HasEventType(Snapshot.Events, add))
                 steps.Add(add);
             // Clock-out while on a break ends that break first, emitted as its own EndBreak event.
-            if (eventType == PunchEventType.PunchOut && PunchClockCalculator.HasOpenBreak(Snapshot.Events))
-                steps.Add(PunchEventType.EndBreak);
+            if (eventType == PunchEventType.ClockOut && PunchClockCalculator.HasOpenBreak(Snapshot.Events))
+                steps.Add(PunchEventType.BreakEnd);
             // The requested event is always the last step, so result holds the server's answer for
             // it and that message is what the user sees.
             steps.Add(eventType);
 
             // The selected location stamps only a first clock-in of the day.
-            var location = eventType == PunchEventType.PunchIn && Snapshot.Status is null ? SelectedLocationId : null;
+            var location = eventType == PunchEventType.ClockIn && Snapshot.Status is null ? SelectedLocationId : null;
 
             var sendReasonOnEveryStep = false;
             PunchActionResult? result = null;
@@ -434,7 +434,7 @@ public sealed class PunchClockViewModel : ViewModelBase
                 try
                 {
                     result = await _api.CreatePunchEventAsync(step, occurredAt, reasonForStep, punchDayId,
-                        step == PunchEventType.PunchIn ? location : null);
+                        step == PunchEventType.ClockIn ? location : null);
                     index++;
                 }
                 catch (Exception reasonException) when (
@@ -507,11 +507,11 @@ public sealed class PunchClockViewModel : ViewModelBase
 
     private static string FormatEventType(PunchEventType eventType) => eventType switch
     {
-        PunchEventType.PunchIn => "Clock in",
-        PunchEventType.StartBreak => "Start break",
-        PunchEventType.EndBreak => "End break",
-        PunchEventType.PunchOut => "Clock out",
-        PunchEventType.AddLieuTimeWorked => "Overtime reduction",
+        PunchEventType.ClockIn => "Clock in",
+        PunchEventType.BreakStart => "Start break",
+        PunchEventType.BreakEnd => "End break",
+        PunchEventType.ClockOut => "Clock out",
+        PunchEventType.OvertimeReduction => "Overtime reduction",
         PunchEventType.SickLeave => "Sick leave",
         _ => eventType.ToString(),
     };

@@ -90,8 +90,9 @@ public static class PunchClockDialogs
     }
 
     /// <summary>
-    /// Prefers a visible punch clock window as owner and falls back to the main window; returns
-    /// null with no application.
+    /// Prefers a visible punch clock window as owner and falls back to the main window once it is
+    /// loaded; a dialog created with no window open is itself the main window and can't own itself,
+    /// so it gets no owner. Returns null with no application.
     /// </summary>
     private static Window? OwnerWindow()
     {
@@ -111,6 +112,6 @@ public static class PunchClockDialogs
 
         return app.Windows
             .OfType<PunchClockWindow>()
-            .FirstOrDefault(window => window.IsVisible) ?? (Window?)app.MainWindow;
+            .FirstOrDefault(window => window.IsVisible) ?? (app.MainWindow is { IsLoaded: true } main ? main : null);
     }
 }

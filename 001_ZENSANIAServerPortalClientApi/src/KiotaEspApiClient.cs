@@ -222,9 +222,6 @@ public sealed class KiotaEspApiClient : IEspApiClient, IEspAuthApi
 
             // A null body becomes an empty month so callers never get null.
             result ??= new PunchDaysMonthResultDto();
-            // Loading a month forgets the remembered day, so later status reads "No punch day yet"
-            // until a day or punch sets it again.
-            _currentPunchDayId = Guid.Empty;
             return result;
         }
         catch (Exception exception)

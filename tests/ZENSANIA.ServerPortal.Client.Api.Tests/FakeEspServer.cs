@@ -14,7 +14,7 @@ internal sealed class FakeEspServer : HttpMessageHandler
 {
     private readonly Dictionary<string, Queue<(int Status, string? Json)>> _replies = new();
 
-    public List<(string Route, string Query, string Body, string? Authorization)> Requests { get; } = new();
+    public List<(string Route, string Query, string Body, string? Authorization, string Accept)> Requests { get; } = new();
 
     /// <summary>Awaited before each reply, so a test can keep a request in flight.</summary>
     public Task Hold { get; set; } = Task.CompletedTask;
@@ -41,7 +41,7 @@ internal sealed class FakeEspServer : HttpMessageHandler
     {
         var route = $"{request.Method} {request.RequestUri!.AbsolutePath}";
         var body = request.Content is null ? "" : await request.Content.ReadAsStringAsync(cancellationToken);
-        Requests.Add((route, request.RequestUri.Query, body, request.Headers.Authorization?.ToString()));
+        Requests.Add((route, request.RequestUri.Query, body, request.Headers.Authorization?.ToString(), request.Headers.Accept.ToString()));
         await Hold;
 
         var queue = _replies[route];

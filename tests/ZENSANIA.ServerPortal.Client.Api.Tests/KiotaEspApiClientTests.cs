@@ -138,6 +138,8 @@ public sealed class KiotaEspApiClientTests
         Assert.Equal(["ann", "bob"], list.Select(u => u.Username));
         Assert.Equal(PunchDayStatus.Break, list[0].Status);
         Assert.Equal(PunchDayMarker.SickLeave, list[0].Marker);
+        // The list is read as JSON, so JSON has to be asked for.
+        Assert.Contains("application/json", _server.Requests.Single().Accept);
     }
 
     [Fact]

@@ -236,7 +236,16 @@ public sealed class PunchClockViewModel : ViewModelBase
                 _session.DiscardNoteDraft();
                 return true;
             case PunchClockDialogs.ActivitiesResolution.Save:
-                await _session.SaveNoteAsync();
+                // Busy while the save runs, so a second click cannot start another punch meanwhile.
+                IsBusy = true;
+                try
+                {
+                    await _session.SaveNoteAsync();
+                }
+                finally
+                {
+                    IsBusy = false;
+                }
                 return true;
             // Any answer other than Save or Discard, a dismissed dialog included, counts as
             // cancel.
@@ -473,6 +482,8 @@ public sealed class PunchClockViewModel : ViewModelBase
         {
             StatusText = $"{FormatEventType(eventType)} failed";
             Message = ex.Message;
+            // Steps recorded before the failure must reach the snapshot, or a retry sends them again.
+            _ = _session.SyncAsync();
         }
         finally
         {

@@ -69,9 +69,8 @@ namespace ZENSANIA.ServerPortal.Client.Api.Kiota.Api.PunchClock.Status
             // The caller's configuration is applied first, so headers it sets take precedence over
             // the TryAdd below.
             requestInfo.Configure(requestConfiguration);
-            // TryAdd leaves any Accept value the caller already set untouched. This endpoint only
-            // asks for text/plain, unlike its sibling endpoints.
-            requestInfo.Headers.TryAdd("Accept", "text/plain;q=0.9");
+            // TryAdd leaves any Accept value the caller already set untouched.
+            requestInfo.Headers.TryAdd("Accept", "application/json, text/plain;q=0.9");
             // The body is serialized as JSON through the adapter's serializer for
             // "application/json".
             requestInfo.SetContentFromParsable(RequestAdapter, "application/json", body);

@@ -52,9 +52,8 @@ namespace ZENSANIA.ServerPortal.Client.Api.Kiota.Api.PunchClock.MonthlySummaries
         public RequestInformation ToGetRequestInformation(Action<RequestConfiguration<DefaultQueryParameters>>? requestConfiguration = default) {
             var requestInfo = new RequestInformation(Method.GET, UrlTemplate, PathParameters);
             requestInfo.Configure(requestConfiguration);
-            // Only text/plain is advertised here, even though the response is read as a JSON
-            // collection. TryAdd still keeps any Accept value the caller already set.
-            requestInfo.Headers.TryAdd("Accept", "text/plain;q=0.9");
+            // TryAdd keeps any Accept value the caller already set.
+            requestInfo.Headers.TryAdd("Accept", "application/json, text/plain;q=0.9");
             return requestInfo;
         }
         /// <summary>

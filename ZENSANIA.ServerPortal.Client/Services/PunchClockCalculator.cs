@@ -85,9 +85,9 @@ public static class PunchClockCalculator
         int todayWorkedMinutes = 0,
         int todayExpectedMinutes = 0)
     {
-        var monthBalanceBeforeToday = monthWorkedMinutes - todayWorkedMinutes;
+        var workedBeforeToday = monthWorkedMinutes - todayWorkedMinutes;
         var expectedBeforeToday = monthExpectedMinutes - todayExpectedMinutes;
-        return monthBalanceBeforeToday - expectedBeforeToday;
+        return workedBeforeToday - expectedBeforeToday;
     }
 
     public static PunchClockActionAvailability GetActionAvailability(PunchDayStatus? status)

@@ -363,7 +363,7 @@ public sealed class PunchClockViewModel : ViewModelBase
             }
         }
 
-        PunchEventType? finalEvent = null;
+        PunchEventType? earlyClockOutEvent = null;
         // Worked and expected minutes come from the snapshot as last synced, not from the time
         // picked for this clock-out.
         if (eventType == PunchEventType.ClockOut && PunchClockCalculator.IsEarlyClockOut(Snapshot.WorkedMinutes, Snapshot.ExpectedMinutes))
@@ -372,9 +372,9 @@ public sealed class PunchClockViewModel : ViewModelBase
             if (earlyClockOutChoice is null)
                 return;   // clock out cancelled
 
-            // A choice that maps to neither event leaves finalEvent null, and the clock-out then
+            // A choice that maps to neither event leaves earlyClockOutEvent null, and the clock-out then
             // goes through as a plain one.
-            finalEvent = earlyClockOutChoice.Value switch
+            earlyClockOutEvent = earlyClockOutChoice.Value switch
             {
                 PunchClockDialogs.EarlyClockOutChoice.OvertimeReduction => PunchEventType.OvertimeReduction,
                 PunchClockDialogs.EarlyClockOutChoice.SickLeave => PunchEventType.SickLeave,
@@ -415,8 +415,8 @@ public sealed class PunchClockViewModel : ViewModelBase
             var steps = new List<PunchEventType>();
             // The overtime-reduction or sick-leave event goes first and is skipped if today's
             // events already hold one, so repeating an early clock-out does not record it twice.
-            if (finalEvent is { } add && !PunchClockCalculator.HasEventType(Snapshot.Events, add))
-                steps.Add(add);
+            if (earlyClockOutEvent is { } earlyEvent && !PunchClockCalculator.HasEventType(Snapshot.Events, earlyEvent))
+                steps.Add(earlyEvent);
             // Clock-out while on a break ends that break first, emitted as its own EndBreak event.
             if (eventType == PunchEventType.ClockOut && PunchClockCalculator.HasOpenBreak(Snapshot.Events))
                 steps.Add(PunchEventType.BreakEnd);

@@ -70,7 +70,7 @@ public partial class App : Application
 
     private void OnNotification(NotificationMessage message)
     {
-        if (message.Notification == "LoginSucceeded")
+        if (message.Notification == LoginViewModel.LoginSucceededNotification)
         {
             _ = RefreshPunchLocationsAsync();
         }

@@ -264,7 +264,7 @@ public sealed class PunchClockViewModel : ViewModelBase
     private void OnNotification(NotificationMessage message)
     {
         // Logging in proves the server is reachable: don't wait for the next poll.
-        if (message.Notification == "LoginSucceeded")
+        if (message.Notification == LoginViewModel.LoginSucceededNotification)
             _ = _session.SyncAsync();
     }
 

@@ -158,7 +158,7 @@ public sealed class StatusViewModel : ViewModelBase
     private void OnNotification(NotificationMessage message)
     {
         // Reloads straight after sign-in instead of waiting for the next poll.
-        if (message.Notification == "LoginSucceeded")
+        if (message.Notification == LoginViewModel.LoginSucceededNotification)
         {
             _ = RefreshAsync();
             return;
